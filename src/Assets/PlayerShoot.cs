@@ -16,7 +16,7 @@ public class PlayerShoot : MonoBehaviour
 		}
 		if (Input.GetButtonDown("Fire1") && this.choiseWeapon % 2 == 0)
 		{
-			this.flyDirection = new Vector2(Input.mousePosition.x - (float)(Screen.width / 2), Input.mousePosition.y);
+			this.flyDirection = new Vector2(Input.mousePosition.x - Screen.width / 2, Input.mousePosition.y);
 			GameObject gameObject = this.spawn;
 			Vector3 position = base.gameObject.transform.position + new Vector3(0f, 2f, 0f);
 			Quaternion rotation = base.gameObject.transform.rotation;
@@ -25,7 +25,7 @@ public class PlayerShoot : MonoBehaviour
 		}
 		if (Input.GetButtonDown("Fire1") && this.choiseWeapon % 2 == 1)
 		{
-			this.flyDirection = new Vector2(Input.mousePosition.x - (float)(Screen.width / 2), Input.mousePosition.y);
+			this.flyDirection = new Vector2(Input.mousePosition.x - Screen.width / 2, Input.mousePosition.y);
 			GameObject gameObject2 = this.spawn2;
 			Vector3 position2 = base.gameObject.transform.position + new Vector3(0f, 2f, 0f);
 			Quaternion rotation2 = base.gameObject.transform.rotation;
