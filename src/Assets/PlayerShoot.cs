@@ -17,20 +17,14 @@ public class PlayerShoot : MonoBehaviour
 		if (Input.GetButtonDown("Fire1") && this.choiseWeapon % 2 == 0)
 		{
 			this.flyDirection = new Vector2(Input.mousePosition.x - Screen.width / 2, Input.mousePosition.y);
-			GameObject gameObject = this.spawn;
-			Vector3 position = base.gameObject.transform.position + new Vector3(0f, 2f, 0f);
-			Quaternion rotation = base.gameObject.transform.rotation;
-			GameObject obj = UnityEngine.Object.Instantiate<GameObject>(gameObject, position, rotation);
-			obj.GetComponent<Rigidbody2D>().velocity = this.flyDirection / 30f;
+			GameObject bullet = UnityEngine.Object.Instantiate(this.spawn, base.gameObject.transform.position + new Vector3(0f, 2f, 0f), base.gameObject.transform.rotation);
+			bullet.GetComponent<Rigidbody2D>().velocity = this.flyDirection / 30f;
 		}
 		if (Input.GetButtonDown("Fire1") && this.choiseWeapon % 2 == 1)
 		{
 			this.flyDirection = new Vector2(Input.mousePosition.x - Screen.width / 2, Input.mousePosition.y);
-			GameObject gameObject2 = this.spawn2;
-			Vector3 position2 = base.gameObject.transform.position + new Vector3(0f, 2f, 0f);
-			Quaternion rotation2 = base.gameObject.transform.rotation;
-			GameObject obj2 = UnityEngine.Object.Instantiate<GameObject>(gameObject2, position2, rotation2);
-			obj2.GetComponent<Rigidbody2D>().velocity = this.flyDirection / 30f;
+			GameObject bullet = UnityEngine.Object.Instantiate(this.spawn2, base.gameObject.transform.position + new Vector3(0f, 2f, 0f), base.gameObject.transform.rotation);
+			bullet.GetComponent<Rigidbody2D>().velocity = this.flyDirection / 30f;
 		}
 	}
 
